@@ -3,7 +3,7 @@ using System.IO.Ports;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
-using FOC_UART_Protocol;
+using Status = WindowsFormsApplication1.FOC_UART_Protocol.Status;
 using WindowsFormsApplication1.Properties;
 
 namespace WindowsFormsApplication1
