@@ -1740,9 +1740,9 @@ namespace WindowsFormsApplication1
 
     private static double countsToAmps(UInt32 counts, double rsenseMilliOhm, uint AmpGain)
     {
-      // Converts an 8-bit reading against a 2.5 V reference. For example, 255 counts with gain 8
-      // and 10 milliohms gives 2.5 / (8 * 0.01) = 31.25 A.
-      return ((double)counts / 255.0) * (2.5 / ((double)AmpGain * (rsenseMilliOhm / 1000.0)));
+      // Converts a 10-bit reading against a 2.5 V reference, the inverse of ampsToCounts. For
+      // example, 1023 counts with gain 8 and 10 milliohms gives 2.5 / (8 * 0.01) = 31.25 A.
+      return ((double)counts / 1023.0) * (2.5 / ((double)AmpGain * (rsenseMilliOhm / 1000.0)));
     }
 
     private static UInt32 ampsToCounts(double amps, double rsenseMilliOhm, uint AmpGain)

@@ -1138,9 +1138,8 @@ namespace WindowsFormsApplication1
 
             pgbWriteAll.Value = pgbWriteAll.Maximum;
             toolStripStatusLabel_WriteAll.Visible = false;
-            // The timer is turned back on even if the polling box is unchecked, so polling resumes
-            // after a write-all whatever the box shows.
-            polling_timer.Enabled = true;
+            // The timer follows the polling box again, as it does everywhere else.
+            polling_timer.Enabled = cbStatusPolling.Checked;
             Application.DoEvents();
         }
 
