@@ -212,15 +212,22 @@ namespace WindowsFormsApplication1.Tests
         }
 
         /// <summary>
-        /// The main window as the program starts it, from the default settings with the port
-        /// name pointed at port.
+        /// The default settings, with the port name pointed at port and a short read timeout;
+        /// edit changes more of them.
         /// </summary>
-        public static Main_Form Start(string port)
+        public static void Settle(string port, Action<Settings> edit = null)
         {
             Settings.Default.Reset();
             Settings.Default.comPortName = port;
             Settings.Default.comReadTimeout = 200;
+            if (edit != null) edit(Settings.Default);
             Settings.Default.Save();
+        }
+
+        /// <summary>The main window as the program starts it, from the settings that Settle makes.</summary>
+        public static Main_Form Start(string port, Action<Settings> edit = null)
+        {
+            Settle(port, edit);
             var form = new Main_Form();
             form.Show();
             Pump(300);
