@@ -473,6 +473,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(1.25m, Find<NumericUpDown>(second, "nudAgAlignTime").Value);
                 Assert.Equal(14, Find<TrackBar>(second, "sldCommAngleAdvanceFall").Value);
                 Assert.Equal("Phase B", Find<TextBox>(second, "tbDebug2").Text);
+                Assert.Equal("Debug 1", Find<TextBox>(second, "tbDebug1").Text);
                 second.Close();
             }
         }

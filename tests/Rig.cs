@@ -34,8 +34,11 @@ namespace WindowsFormsApplication1.Tests
             var start = new ProcessStartInfo("python3", "-u " + Path.Combine(root, "stubs/foc_device.py") + " " + Port + " --version " + version)
             { UseShellExecute = false, RedirectStandardOutput = true };
             process = Process.Start(start);
-            process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (log) log.Add(e.Data); };
-            process.BeginOutputReadLine();
+            new Thread(() =>
+            {
+                string line;
+                while ((line = process.StandardOutput.ReadLine()) != null) lock (log) log.Add(line);
+            }) { IsBackground = true }.Start();
             Ui.Pump(() => Log.Length > 0, 5000);
         }
 
@@ -75,6 +78,8 @@ namespace WindowsFormsApplication1.Tests
         public readonly List<byte[]> Requests = new List<byte[]>();
         public Func<byte[], byte[]> Reply = request => null;
         readonly int master, slave;
+        readonly Thread serving;
+        volatile bool stopped;
 
         public Peer()
         {
@@ -83,7 +88,8 @@ namespace WindowsFormsApplication1.Tests
             unlockpt(master);
             Name = Marshal.PtrToStringAnsi(ptsname(master));
             slave = open(Name, O_RDWR | O_NOCTTY);
-            new Thread(Serve) { IsBackground = true }.Start();
+            serving = new Thread(Serve) { IsBackground = true };
+            serving.Start();
         }
 
         /// <summary>A reply frame: start byte, code, payload (big-endian) and checksum.</summary>
@@ -105,7 +111,7 @@ namespace WindowsFormsApplication1.Tests
             var chunk = new byte[64];
             var pending = new List<byte>();
             int n;
-            while ((n = read(master, chunk, (IntPtr)chunk.Length)) > 0)
+            while ((n = read(master, chunk, (IntPtr)chunk.Length)) > 0 && !stopped)
             {
                 pending.AddRange(chunk.Take(n));
                 while (pending.Count >= 9)
@@ -130,6 +136,10 @@ namespace WindowsFormsApplication1.Tests
 
         public void Dispose()
         {
+            // The thread stops before the descriptors close, so it never reads one reused elsewhere.
+            stopped = true;
+            write(slave, new byte[1], (IntPtr)1);
+            serving.Join();
             close(slave);
             close(master);
         }
@@ -212,16 +222,23 @@ namespace WindowsFormsApplication1.Tests
         }
 
         /// <summary>
-        /// The default settings, with the port name pointed at port and a short read timeout;
-        /// edit changes more of them.
+        /// The settings a first start saves, with the port name pointed at port and a short read
+        /// timeout; edit changes more of them.
         /// </summary>
         public static void Settle(string port, Action<Settings> edit = null)
         {
-            Settings.Default.Reset();
+            // A first start: the tests' own store is not there yet, so every setting has its default.
+            string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string company in Directory.GetDirectories(data))
+                foreach (string store in Directory.GetDirectories(company, "WindowsFormsApplication1.Tests*"))
+                    Directory.Delete(store, true);
+            Settings.Default.Reload();
             Settings.Default.comPortName = port;
             Settings.Default.comReadTimeout = 200;
             if (edit != null) edit(Settings.Default);
             Settings.Default.Save();
+            // As a start of the program does, from the store.
+            Settings.Default.Reload();
         }
 
         /// <summary>The main window as the program starts it, from the settings that Settle makes.</summary>
