@@ -508,10 +508,9 @@ namespace WindowsFormsApplication1
             Settings.Default.configPPDTuneFreq = (uint)nUD_PPD_Tune_Freq.Value;
             Settings.Default.Save();
             uint ppd_lastTime;
-            // Control cycles per tuning period. 10 kHz control and a 100 Hz tune frequency give
-            // 10000 / 100 / 18 = 5. The generated code derives its ppd_tuning_last_count with 6
-            // instead.
-            ppd_lastTime = (uint)((nudConfigControlFreqKhz.Value * 1000 / nUD_PPD_Tune_Freq.Value) / 18);
+            // Control cycles per tuning period, divided by 6 as the generated ppd_tuning_last_count
+            // is. 10 kHz control and a 100 Hz tune frequency give 10000 / 100 / 6 = 16.
+            ppd_lastTime = (uint)((nudConfigControlFreqKhz.Value * 1000 / nUD_PPD_Tune_Freq.Value) / 6);
             if (mProtocol.UART_WRITE_PPD_Tuning_Last_Count((uint)ppd_lastTime) != Status.OK)
             {
                 bConfigWrite.BackColor = Color.Red;

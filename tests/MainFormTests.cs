@@ -167,7 +167,7 @@ namespace WindowsFormsApplication1.Tests
                 new object[] { "nUD_PPD_Pulse_Count", 12, "PPD_Pulse_Counts 0x0000000C", "configPPDPulseCounts", 12u },
                 new object[] { "nUD_PPD_Smooth_Count", 8, "PPD_Smooth_Count_Target 0x00000008", "configPPDSmoothCount", 8u },
                 new object[] { "nUD_PPD_Duty_Ramp", 20, "PPD_Tune_Duty_Ramp 0x00000014", "configPPDTuneDutyRamp", 20u },
-                new object[] { "nUD_PPD_Tune_Freq", 50, "PPD_Tuning_Last_Count 0x00000004", "configPPDTuneFreq", 50u },
+                new object[] { "nUD_PPD_Tune_Freq", 50, "PPD_Tuning_Last_Count 0x0000000D", "configPPDTuneFreq", 50u },
                 new object[] { "nUD_Current_Filter", 200, "Current_Cutoff_Filter 0x00003D32", "configCurrentCutoffFreq", 200u },
                 new object[] { "nudConfigOverCurrentAmperes", 20, "over_current_limit 0x0000028E", "configOverCurrentAmperes", 20.0 },
                 new object[] { "IBusResistor", 5, "over_current_limit 0x00000147", "configIBusResistor", 5.0 },
