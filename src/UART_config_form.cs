@@ -72,13 +72,13 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Reopens the port only when the name changed. If opening fails, the controls are reloaded
-        /// from the port and the method returns before any other setting is applied or saved, and
-        /// the form stays open.
+        /// Reopens the port when the name changed or the port is closed. If opening fails, the
+        /// controls are reloaded from the port and the method returns before any other setting is
+        /// applied or saved, and the form stays open.
         /// </summary>
         private void save_uart_parameters(bool save_to_settings)
         {
-            if (mProtocol.mSerialPort.PortName != tbComName.Text)
+            if (mProtocol.mSerialPort.PortName != tbComName.Text || !mProtocol.mSerialPort.IsOpen)
             {
                 if (mProtocol.mSerialPort.IsOpen)
                 {
@@ -212,7 +212,7 @@ namespace WindowsFormsApplication1
 
             populate_uart_parameters();
             // Set after populating the controls, so the 500 ms timeout for the version query is
-            // not shown in the timeout box.
+            // not shown in the timeout box; the box's timeout is put back after the query.
             mProtocol.mSerialPort.ReadTimeout = 500;
 
             int major = 0, minor = 0, build = 0;
@@ -227,6 +227,7 @@ namespace WindowsFormsApplication1
                 lTargetStatus.Text = "Target version: " + major.ToString() + "." + minor.ToString() + "." + build.ToString();
                 lTargetStatus.ForeColor = Color.Green;
             }
+            mProtocol.mSerialPort.ReadTimeout = (int)nudComReadTimeout.Value;
 
         }
     }

@@ -62,6 +62,9 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal("Error opening COM port: NOCOM", message);
                 Assert.False(dialog.IsDisposed);
                 Assert.Equal("COM port closed", Ui.Find<Label>(dialog, "lComOpen").Text);
+                // Pressed again, the name that failed is tried again, not taken as open.
+                Assert.Equal(message, Ui.WhileModal(() => Ui.Find<Button>(dialog, "bComParameterWrite").PerformClick()));
+                Assert.False(dialog.IsDisposed);
                 Settings.Default.Reload();
                 Assert.Equal(board.Port, Settings.Default.comPortName);
                 dialog.Close();
