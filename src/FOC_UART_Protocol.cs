@@ -1382,9 +1382,9 @@ namespace WindowsFormsApplication1
       uint temp = 0;
       Status s = parameterRead(ParameterCode.align_time, ref temp);
       if (s != Status.success) return s;
-      // Converts a tick count to seconds at the given control frequency. For example, 500 ticks at
-      // 10 kHz gives 0.05 s. A frequency of 0 gives infinity.
-      time = (float)temp * (float)(1f / (frequency_kHz * 1000f));
+      // Converts the hundredths of a second that alignTimeWrite sends back to seconds. For
+      // example, 150 gives 1.5 s. frequency_kHz is not used.
+      time = (float)temp / 100f;
       return Status.success;
     }
 
@@ -1401,7 +1401,8 @@ namespace WindowsFormsApplication1
       uint temp = 0;
       Status s = parameterRead(ParameterCode.go_time, ref temp);
       if (s != Status.success) return s;
-      time = (float)temp * (float)(1f / (frequency_kHz * 1000f));
+      // go_time holds the start speed in Hz as 16.16, as StartSpeedWrite sends it.
+      time = fix16_to_float(temp);
       return Status.success;
     }
 

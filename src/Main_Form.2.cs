@@ -679,8 +679,8 @@ namespace WindowsFormsApplication1
 
             float alignmentTime = 0;
 
-            // Alignment and go times are converted using the PWM frequency that was just loaded
-            // above. Changing the order would use a stale frequency.
+            // Alignment and go times are converted back in the units that writeConfig sends:
+            // hundredths of a second and a 16.16 speed in Hz.
             mStatus = mProtocol.alignTimeRead((int)nudConfigPwmFreqKhz.Value, ref alignmentTime);
             if (mStatus != FOC_UART_Protocol.Status.Success)
             {
@@ -1026,8 +1026,8 @@ namespace WindowsFormsApplication1
                 return;
             }
 
-            // The alignment time is always converted with a fixed 100, not the PWM frequency that
-            // readConfig uses for the same value.
+            // The alignment time is always converted with a fixed 100, the hundredths of a second
+            // that readConfig reads back.
             mStatus = mProtocol.alignTimeWrite(100, (float)nudAgAlignTime.Value);
             if (mStatus != FOC_UART_Protocol.Status.Success)
             {

@@ -56,14 +56,9 @@ class Board:
                                over_current_limit=327, speed_Kp=0x8000, speed_Ki=655, speed_Ks=0x10000,
                                speed_max=1000, duty_cycle=100, comm_angle_advance_rise=10,
                                comm_angle_advance_fall=10, pwm_duty_ticks_count=312, hall_to_mos_array=0x132645,
-                               vbus_voltage=24, PPD_MAX_ADC=512, PPD_MAX_ADC_Diff=64, PPD_Current_Phase=3).items():
+                               vbus_voltage=24, PPD_MAX_ADC=512, PPD_MAX_ADC_Diff=64, PPD_Current_Phase=3,
+                               align_time=50, go_time=0xA0000).items():
             self.words[P[name]] = word
-        self.align_seconds = 0.5
-        self.go_hertz = 10.0
-
-    def pwm_khz(self):
-        word = self.words[P["pwm_freq"]]
-        return PWM_KHZ[word] if word < len(PWM_KHZ) else word / 65536.0
 
     def read(self, code):
         enabled = self.words[P["admin_state"]] & 1
@@ -74,10 +69,6 @@ class Board:
             return sector_ticks(SPEED_CLOCK / (6.0 * ticks), MOTOR_CLOCK) if enabled and ticks else 0
         if P["debug_1"] <= code <= P["debug_4"]:
             return self.words[P["debug_box1_int32"] + code - P["debug_1"]]
-        if code == P["align_time"]:
-            return int(round(self.align_seconds * self.pwm_khz() * 1000))
-        if code == P["go_time"]:
-            return int(round(self.go_hertz * self.pwm_khz() * 1000)) & 0xFFFFFFFF
         return self.words[code] if code < len(self.words) else 0
 
     def write(self, code, word):
@@ -91,10 +82,6 @@ class Board:
             word = sector_ticks(word / 65536.0, SPEED_CLOCK)
         elif code in (P["speed_min"], P["speed_max"], P["comm_angle_advance_rise"], P["comm_angle_advance_fall"]):
             word = (signed(word) >> 16) & 0xFFFFFFFF
-        elif code == P["align_time"]:
-            self.align_seconds = word / 100.0
-        elif code == P["go_time"]:
-            self.go_hertz = signed(word) / 65536.0
         self.words[code] = word
         return word
 
