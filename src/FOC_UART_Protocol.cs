@@ -734,10 +734,9 @@ namespace WindowsFormsApplication1
       if (s != Status.success) return s;
       // The reading is the tick count of one commutation sector at 2.56 us per tick, and six
       // sectors make one electrical revolution. For example, 1000 ticks gives 1 / (1000 * 6 *
-      // 2.56e-6) ≈ 65.1 Hz. A count of 0 divides by zero in floating point and gives infinity
-      // rather than throwing.
+      // 2.56e-6) ≈ 65.1 Hz. A count of 0, a stopped motor, gives 0 Hz.
       float Ts = (float)(2.56 / 1000000); //speed period is 2.56us        
-      speed = 1.0 / ((float)speed_int * 6 * Ts);
+      speed = speed_int == 0 ? 0 : 1.0 / ((float)speed_int * 6 * Ts);
       return Status.success;
     }
 
@@ -1534,7 +1533,7 @@ namespace WindowsFormsApplication1
       int retry = 0;
       bool success = false;
       // Sizes the discard buffer to what is waiting when the port is open. It is resized again
-      // after the write before draining.
+      // before each drain.
       int Uart_Buffer_size = 1024;
       if (mSerialPort.IsOpen)
       {
@@ -1560,12 +1559,14 @@ namespace WindowsFormsApplication1
             // a later read does not pick it up.
             if (mSerialPort.BytesToRead > 0)
             {
+                trash = new byte[mSerialPort.BytesToRead];
                 mSerialPort.Read(trash, 0, mSerialPort.BytesToRead);
             }            
           retry++;
           System.Threading.Thread.Sleep(200);
           if (mSerialPort.BytesToRead > 0)
           {
+              trash = new byte[mSerialPort.BytesToRead];
               mSerialPort.Read(trash, 0, mSerialPort.BytesToRead);
           }
         }
@@ -1586,7 +1587,8 @@ namespace WindowsFormsApplication1
       int retry = 0;
       bool success = false;
 
-      // A char array is used for discarding, so the Read(char[]) overload is called.
+      // A char array is used for discarding, so the Read(char[]) overload is called. It is sized
+      // to what is waiting before each drain.
       char[] trash = new char[16];
 
       if (data.Length < num_bytes)
@@ -1622,6 +1624,7 @@ namespace WindowsFormsApplication1
           System.Threading.Thread.Sleep(500);
           if (mSerialPort.BytesToRead > 0)
           {
+              trash = new char[mSerialPort.BytesToRead];
               mSerialPort.Read(trash, 0, mSerialPort.BytesToRead);
           }
           Uart_Error_Counts++;
@@ -1632,6 +1635,7 @@ namespace WindowsFormsApplication1
           System.Threading.Thread.Sleep(500);
           if (mSerialPort.BytesToRead > 0)
           {
+              trash = new char[mSerialPort.BytesToRead];
               mSerialPort.Read(trash, 0, mSerialPort.BytesToRead);
           }
           Uart_Error_Counts++;
@@ -1734,8 +1738,9 @@ namespace WindowsFormsApplication1
 
     public static UInt32 float_to_fix16(float f)
     {
-      // 1.5 gives 98304 (0x00018000). The fractional remainder below 1/65536 is truncated.
-      UInt32 i = (UInt32)(f * (1 << 16));
+      // 1.5 gives 98304 (0x00018000). The fractional remainder below 1/65536 is truncated. A
+      // negative value goes through int, so -1.5 gives its two's complement 0xFFFE8000.
+      UInt32 i = (UInt32)(int)(f * (1 << 16));
       return i;
     }
 
@@ -1768,7 +1773,8 @@ namespace WindowsFormsApplication1
     {
 
       // One electrical revolution is six sectors. Hz = Fclk / (6 * ticks), and the result is
-      // truncated to an integer.
+      // truncated to an integer. No ticks, a stopped motor, gives 0 Hz.
+      if (ticks == 0) return 0;
       double Ts = (1 / ((double)Fclk));
       double temp = (1 / ((double)(ticks * 6 * Ts)));
 
@@ -1834,6 +1840,7 @@ namespace WindowsFormsApplication1
       byte[] temp = new byte[1000];      
       if (mSerialPort.BytesToRead > 0)
       {
+        temp = new byte[mSerialPort.BytesToRead];
         mSerialPort.Read(temp, 0, mSerialPort.BytesToRead);
       }
     }
