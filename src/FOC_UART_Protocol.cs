@@ -20,7 +20,6 @@ namespace WindowsFormsApplication1
     public enum Status
     {
       success,                             //!< The operation has completed with no errors.
-      Success = success, OK = success,     //!< The names the forms use for success.
       uart_read_error_start_byte,          //!< An error in the received start byte
       uart_read_error_checksum,            //!< A checksum did not compute correctly.
       uart_read_timeout_error,             //!< The UART timed while waiting for communication to complete.

@@ -361,7 +361,7 @@ namespace WindowsFormsApplication1
             int tReverses;
             if (chk_reverse.Checked == true) tReverses = 1;
             else tReverses = 0;
-            if (mProtocol.ReverseWrite(tReverses) != Status.OK)
+            if (mProtocol.ReverseWrite(tReverses) != Status.success)
             {
                 chk_reverse.BackColor = Color.Red;
             }
@@ -380,7 +380,7 @@ namespace WindowsFormsApplication1
             cbConfigEnableMotor.Checked = false;
             // Failures are shown on bConfigWrite, which the handlers below also use as a shared
             // error indicator. Nothing here sets it back after a success.
-            if (mProtocol.oCResetWrite(1) != Status.OK) bConfigWrite.BackColor = Color.Red;
+            if (mProtocol.oCResetWrite(1) != Status.success) bConfigWrite.BackColor = Color.Red;
         }
 
         private void Dac_Debug(object sender, EventArgs e)
@@ -396,7 +396,7 @@ namespace WindowsFormsApplication1
             // Truncates the decimal toward zero for storage and for the write.
             Settings.Default.DebugBox1Int32 = (int)Box1_int32.Value;
             Settings.Default.Save();
-            if (mProtocol.debugBox1Int32Write((int)Box1_int32.Value) != Status.OK)
+            if (mProtocol.debugBox1Int32Write((int)Box1_int32.Value) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -406,7 +406,7 @@ namespace WindowsFormsApplication1
         {
             Settings.Default.DebugBox2Int32 = (int)Box2_int32.Value;
             Settings.Default.Save();
-            if (mProtocol.debugBox2Int32Write((int)Box2_int32.Value) != Status.OK)
+            if (mProtocol.debugBox2Int32Write((int)Box2_int32.Value) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -418,7 +418,7 @@ namespace WindowsFormsApplication1
             // the protocol call.
             Settings.Default.DebugBox3Fix16= (double)Box3_fix16.Value;
             Settings.Default.Save();
-            if (mProtocol.debugBox3Fix16Write((double)Box3_fix16.Value) != Status.OK)
+            if (mProtocol.debugBox3Fix16Write((double)Box3_fix16.Value) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -428,7 +428,7 @@ namespace WindowsFormsApplication1
         {
             Settings.Default.DebugBox4Fix16 = (double)Box4_fix16.Value;
             Settings.Default.Save();
-            if (mProtocol.debugBox4Fix16Write((double)Box4_fix16.Value) != Status.OK)
+            if (mProtocol.debugBox4Fix16Write((double)Box4_fix16.Value) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -447,7 +447,7 @@ namespace WindowsFormsApplication1
             // The PWM frequency must be nonzero, or the decimal division throws.
             time = (uint)(25000 / nudConfigPwmFreqKhz.Value);
             ppd_charge_duty = (uint)((time * nUD_PPD_Charge_Duty.Value) / 1000);
-            if (mProtocol.UART_WRITE_PPD_Charge_Duty((uint)ppd_charge_duty) != Status.OK)
+            if (mProtocol.UART_WRITE_PPD_Charge_Duty((uint)ppd_charge_duty) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -466,7 +466,7 @@ namespace WindowsFormsApplication1
             // consistent even if only the percent changed.
             ppd_charge_duty = (uint)((time * nUD_PPD_Charge_Duty.Value) / 1000);
             ppd_discharge_percent = (uint)(ppd_charge_duty * nUD_PPD_Discharge_Percent.Value / 100);
-            if (mProtocol.UART_WRITE_PPD_Discharge_Percent((uint)ppd_discharge_percent) != Status.OK)
+            if (mProtocol.UART_WRITE_PPD_Discharge_Percent((uint)ppd_discharge_percent) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -477,7 +477,7 @@ namespace WindowsFormsApplication1
             Settings.Default.configPPDPulseCounts = (uint)nUD_PPD_Pulse_Count.Value;
             Settings.Default.Save();
 
-            if (mProtocol.UART_WRITE_PPD_Pulse_Count((uint)nUD_PPD_Pulse_Count.Value) != Status.OK)
+            if (mProtocol.UART_WRITE_PPD_Pulse_Count((uint)nUD_PPD_Pulse_Count.Value) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -487,7 +487,7 @@ namespace WindowsFormsApplication1
         {
             Settings.Default.configPPDSmoothCount = (uint)nUD_PPD_Smooth_Count.Value;
             Settings.Default.Save();
-            if (mProtocol.UART_WRITE_PPD_Smooth_Count((uint)nUD_PPD_Smooth_Count.Value) != Status.OK)
+            if (mProtocol.UART_WRITE_PPD_Smooth_Count((uint)nUD_PPD_Smooth_Count.Value) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -497,7 +497,7 @@ namespace WindowsFormsApplication1
         {
             Settings.Default.configPPDTuneDutyRamp = (uint)nUD_PPD_Duty_Ramp.Value;
             Settings.Default.Save();
-            if (mProtocol.UART_WRITE_PPD_Tune_Duty_Ramp((uint)nUD_PPD_Duty_Ramp.Value) != Status.OK)
+            if (mProtocol.UART_WRITE_PPD_Tune_Duty_Ramp((uint)nUD_PPD_Duty_Ramp.Value) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -511,7 +511,7 @@ namespace WindowsFormsApplication1
             // Control cycles per tuning period, divided by 6 as the generated ppd_tuning_last_count
             // is. 10 kHz control and a 100 Hz tune frequency give 10000 / 100 / 6 = 16.
             ppd_lastTime = (uint)((nudConfigControlFreqKhz.Value * 1000 / nUD_PPD_Tune_Freq.Value) / 6);
-            if (mProtocol.UART_WRITE_PPD_Tuning_Last_Count((uint)ppd_lastTime) != Status.OK)
+            if (mProtocol.UART_WRITE_PPD_Tuning_Last_Count((uint)ppd_lastTime) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -527,7 +527,7 @@ namespace WindowsFormsApplication1
             // The same float gain as the generated Iq_filter_gain, sent without the 65536 scaling.
             TT = (float)(float)nudConfigControlFreqKhz.Value * 1000 / (2 * (float)Math.PI * (float)(float)nUD_Current_Filter.Value);
             motor_Iq_filter_gain_f = (1) / (1 + TT);
-            if (mProtocol.UART_WRITE_Current_Filter((float)motor_Iq_filter_gain_f) != Status.OK)
+            if (mProtocol.UART_WRITE_Current_Filter((float)motor_Iq_filter_gain_f) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -537,14 +537,14 @@ namespace WindowsFormsApplication1
         {
             if (checkBox_PPD_TestMode.Checked)
             {
-                if (mProtocol.UART_WRITE_PPD_Test_Mode(1) != Status.OK)
+                if (mProtocol.UART_WRITE_PPD_Test_Mode(1) != Status.success)
                 {
                     bConfigWrite.BackColor = Color.Red;
                 }
             }
             else
             {
-                if (mProtocol.UART_WRITE_PPD_Test_Mode(0) != Status.OK)
+                if (mProtocol.UART_WRITE_PPD_Test_Mode(0) != Status.success)
                 {
                     bConfigWrite.BackColor = Color.Red;
                 }
@@ -568,7 +568,7 @@ namespace WindowsFormsApplication1
             // as a float.
             Settings.Default.nudConfigCloseLoopCurrentCommand = (int)nudConfigCloseLoopCurrentCommand.Value;
             Settings.Default.Save();
-            if (mProtocol.currentCloseLoopCommandWrite((float)(float)nudConfigCloseLoopCurrentCommand.Value) != Status.OK)
+            if (mProtocol.currentCloseLoopCommandWrite((float)(float)nudConfigCloseLoopCurrentCommand.Value) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -580,7 +580,7 @@ namespace WindowsFormsApplication1
             Settings.Default.Save();
             // The Settings keeps the entered value, while the board receives it divided by 10 and
             // truncated.
-            if (mProtocol.CoastingTimeOutWrite((uint)((CoastingTimeOut.Value)/10)) != Status.OK)
+            if (mProtocol.CoastingTimeOutWrite((uint)((CoastingTimeOut.Value)/10)) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }

@@ -25,7 +25,7 @@ namespace WindowsFormsApplication1
             }
 
             FOC_UART_Protocol.Status status = mProtocol.autoAccelWrite(enable);
-            if (status != FOC_UART_Protocol.Status.Success)
+            if (status != FOC_UART_Protocol.Status.success)
             {
                 // The checkbox itself shows whether the last send worked: red when it failed,
                 // light green when it succeeded.
@@ -55,7 +55,7 @@ namespace WindowsFormsApplication1
             }
 
             FOC_UART_Protocol.Status status = mProtocol.currentControlWrite(enable);
-            if (status != FOC_UART_Protocol.Status.Success)
+            if (status != FOC_UART_Protocol.Status.success)
             {
                 chkCurrrentControl.BackColor = Color.Red;
             }
@@ -96,7 +96,7 @@ namespace WindowsFormsApplication1
             // On failure only the shared bConfigWrite button turns red, and it is not reset to
             // another colour on success here. The user setting is saved before the send, so it
             // keeps the new value even when the send fails.
-            if (mProtocol.dutyFactorWrite((float)nudAgDutyFactor.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.dutyFactorWrite((float)nudAgDutyFactor.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -106,7 +106,7 @@ namespace WindowsFormsApplication1
         {
             Properties.Settings.Default.agDutyOffset = nudAgDutyOffset.Value;
             Properties.Settings.Default.Save();
-            if (mProtocol.dutyOffsetWrite((float)nudAgDutyOffset.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.dutyOffsetWrite((float)nudAgDutyOffset.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -120,7 +120,7 @@ namespace WindowsFormsApplication1
             // depends on nudConfigControlFreqKhz as it stands now; changing the control frequency
             // alone does not resend the align time. The (int) cast drops any fraction of the
             // frequency.
-            if (mProtocol.alignTimeWrite((int)nudConfigControlFreqKhz.Value, (float)nudAgAlignTime.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.alignTimeWrite((int)nudConfigControlFreqKhz.Value, (float)nudAgAlignTime.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -203,7 +203,7 @@ namespace WindowsFormsApplication1
         {
             Properties.Settings.Default.AccelRate = nudAccelRate.Value;
             Properties.Settings.Default.Save();
-            if (mProtocol.AccelTimeBaseWrite((float)nudAccelRate.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.AccelTimeBaseWrite((float)nudAccelRate.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -214,7 +214,7 @@ namespace WindowsFormsApplication1
             Properties.Settings.Default.Save();
             // The start speed is sent together with the PWM frequency box, so changing the PWM
             // frequency later does not resend the start speed by itself.
-            if (mProtocol.StartSpeedWrite((float)nudConfigPwmFreqKhz.Value, (float)nudStartSpeed.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.StartSpeedWrite((float)nudConfigPwmFreqKhz.Value, (float)nudStartSpeed.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -227,7 +227,7 @@ namespace WindowsFormsApplication1
             // Although this handler saves the switch delay setting, it sends the value through
             // DacDebug1ScaleWrite. The (UInt32) cast drops any fraction, and a negative value
             // would throw OverflowException.
-            if (mProtocol.DacDebug1ScaleWrite((UInt32)nudOLtoCLSwitchDelay.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.DacDebug1ScaleWrite((UInt32)nudOLtoCLSwitchDelay.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -239,7 +239,7 @@ namespace WindowsFormsApplication1
             Properties.Settings.Default.Save();
             // The minimum sensorless speed is sent through DacDebug2ScaleWrite; the (UInt32) cast
             // drops any fraction, and a negative value would throw OverflowException.
-            if (mProtocol.DacDebug2ScaleWrite((UInt32)nudMinSLSpeedHz.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.DacDebug2ScaleWrite((UInt32)nudMinSLSpeedHz.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -308,7 +308,7 @@ namespace WindowsFormsApplication1
         {
             Properties.Settings.Default.nudConfigIqBlankingDelay = (int)nudConfigIqBlankingDelay.Value;
             Properties.Settings.Default.Save();
-            if (mProtocol.blankingdelayCountWrite((int)nudConfigIqBlankingDelay.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.blankingdelayCountWrite((int)nudConfigIqBlankingDelay.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -318,7 +318,7 @@ namespace WindowsFormsApplication1
         {
             Properties.Settings.Default.nudConfigGoodSample = (int)nudConfigGoodSample.Value;
             Properties.Settings.Default.Save();
-            if (mProtocol.numOfZcSampleWrite((int)nudConfigGoodSample.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.numOfZcSampleWrite((int)nudConfigGoodSample.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -330,7 +330,7 @@ namespace WindowsFormsApplication1
             // keeps any fraction, so the two can differ when the box allows decimals.
             Properties.Settings.Default.nudConfigCloseLoopSpeedCommand = (int)nudConfigCloseLoopSpeedCommand.Value;
             Properties.Settings.Default.Save();
-            if (mProtocol.speedCloseLoopCommandWrite((float)nudConfigCloseLoopSpeedCommand.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.speedCloseLoopCommandWrite((float)nudConfigCloseLoopSpeedCommand.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -343,7 +343,7 @@ namespace WindowsFormsApplication1
             // fraction is dropped, while the full decimal value is what gets sent.
             Properties.Settings.Default.nudConfigADCZeroCrossOffsetPercentage = (int)nudConfigADCZeroCrossOffsetPercentage.Value;
             Properties.Settings.Default.Save();
-            if (mProtocol.adcZeroCrossOffsetCommandWrite((float)nudConfigADCZeroCrossOffsetPercentage.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.adcZeroCrossOffsetCommandWrite((float)nudConfigADCZeroCrossOffsetPercentage.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -357,7 +357,7 @@ namespace WindowsFormsApplication1
         {
             Properties.Settings.Default.nudConfigCompZeroCrossSamplePoint = (int)nudConfigCompZeroCrossSamplePoint.Value;
             Properties.Settings.Default.Save();
-            if (mProtocol.ZeroCrossSamplinfPointWrite((int)nudConfigCompZeroCrossSamplePoint.Value) != FOC_UART_Protocol.Status.Success)
+            if (mProtocol.ZeroCrossSamplinfPointWrite((int)nudConfigCompZeroCrossSamplePoint.Value) != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }

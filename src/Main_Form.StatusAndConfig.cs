@@ -145,7 +145,7 @@ namespace WindowsFormsApplication1
             // This is sent on every change of the box, including when readConfig sets Checked from
             // the device value.
             FOC_UART_Protocol.Status mStatus = mProtocol.adminStateWrite(enableVal);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 cbConfigEnableMotor.BackColor = Color.Red;
             }
@@ -168,14 +168,14 @@ namespace WindowsFormsApplication1
             // The control frequency is written before the PWM frequency. A failure stops the
             // sequence, so the PWM frequency is then not sent.
             FOC_UART_Protocol.Status mStatus = mProtocol.controlFreqWrite(Convert.ToSingle(nudConfigControlFreqKhz.Value));
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
             }
 
             mStatus = mProtocol.pwmFreqWrite(Convert.ToSingle(nudConfigPwmFreqKhz.Value));
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -188,7 +188,7 @@ namespace WindowsFormsApplication1
             Properties.Settings.Default.Save();
 
             FOC_UART_Protocol.Status mStatus = mProtocol.controlFreqWrite(Convert.ToSingle(nudConfigControlFreqKhz.Value));
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -206,7 +206,7 @@ namespace WindowsFormsApplication1
             Properties.Settings.Default.Save();
 
             FOC_UART_Protocol.Status mStatus = mProtocol.controlFreqWrite(Convert.ToSingle(nudConfigControlFreqKhz.Value));
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -223,7 +223,7 @@ namespace WindowsFormsApplication1
             // threshold depends on all three. The other two controls must hold their intended
             // values before this is sent.
             FOC_UART_Protocol.Status mStatus = mProtocol.overCurrentLimitWrite(overCurrentAmperes, Convert.ToDouble(IBusResistor.Value), (uint)AmplifierGain.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -238,14 +238,14 @@ namespace WindowsFormsApplication1
             // Changing the resistor changes the scaling of the current limit, so the limit in
             // amperes is written again after the resistor.
             FOC_UART_Protocol.Status mStatus = mProtocol.overCurrentResistorWrite(Convert.ToDouble(IBusResistor.Value), (uint)AmplifierGain.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
             }
 
             mStatus = mProtocol.overCurrentLimitWrite(Convert.ToDouble(nudConfigOverCurrentAmperes.Value), Convert.ToDouble(IBusResistor.Value), (uint)AmplifierGain.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -260,14 +260,14 @@ namespace WindowsFormsApplication1
             // Gain is also part of the limit scaling, so the limit is written again with the new
             // gain.
             FOC_UART_Protocol.Status mStatus = mProtocol.amplifierGainWrite((uint)AmplifierGain.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
             }
 
             mStatus = mProtocol.overCurrentLimitWrite(Convert.ToDouble(nudConfigOverCurrentAmperes.Value), Convert.ToDouble(IBusResistor.Value), (uint)AmplifierGain.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -280,7 +280,7 @@ namespace WindowsFormsApplication1
             Properties.Settings.Default.Save();
 
             FOC_UART_Protocol.Status mStatus = mProtocol.speedCommandWrite(Convert.ToSingle(nudConfigSpeedCommand.Value));
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -349,7 +349,7 @@ namespace WindowsFormsApplication1
             tbStatus.Text = "";
             FOC_UART_Protocol.Status mStatus = mProtocol.statusRead(ref statusStrList);
 
-            if (mStatus == FOC_UART_Protocol.Status.Success)
+            if (mStatus == FOC_UART_Protocol.Status.success)
             {
                 foreach (string str in statusStrList)
                 {
@@ -364,7 +364,7 @@ namespace WindowsFormsApplication1
 
             double motorMeasuredSpeedHz = 0;
             mStatus = mProtocol.motorSpeedRead(ref motorMeasuredSpeedHz);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -373,7 +373,7 @@ namespace WindowsFormsApplication1
 
             int speedRef = 0;
             mStatus = mProtocol.speedRefRead(ref speedRef);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -386,7 +386,7 @@ namespace WindowsFormsApplication1
             int piOutInt = 0;
             float piOutFloat;
             mStatus = mProtocol.piOut(ref piOutInt);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -399,7 +399,7 @@ namespace WindowsFormsApplication1
             int pwmDutyTicksCount = 0;
             int timeAPeriodTicks;
             mStatus = mProtocol.pwmDutyTicksCountRead(ref pwmDutyTicksCount);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -414,7 +414,7 @@ namespace WindowsFormsApplication1
 
             int hallMOSValue = 0;
             mStatus = mProtocol.HalltoMosArrayRead(ref hallMOSValue);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -424,7 +424,7 @@ namespace WindowsFormsApplication1
 
             int VbusValue = 0;
             mStatus = mProtocol.VbusVoltageRead(ref VbusValue);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -435,7 +435,7 @@ namespace WindowsFormsApplication1
             // own read.
             int PPD_SAMPLE_MAX_ADC = 0;
             mStatus = mProtocol.UART_READ_PPD_MAX_ADC(ref PPD_SAMPLE_MAX_ADC);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -443,7 +443,7 @@ namespace WindowsFormsApplication1
             label_NUM_PPD_MAX_ADC.Text = PPD_SAMPLE_MAX_ADC.ToString();
 
             mStatus = mProtocol.UART_READ_PPD_MAX_ADC_Diff(ref PPD_SAMPLE_MAX_ADC);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -451,7 +451,7 @@ namespace WindowsFormsApplication1
             label_NUM_PPD_MAX_ADC_DIFF.Text = PPD_SAMPLE_MAX_ADC.ToString();
 
             mStatus = mProtocol.UART_READ_PPD_Current_Phase(ref PPD_SAMPLE_MAX_ADC);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -471,7 +471,7 @@ namespace WindowsFormsApplication1
             string debugStr;
 
             FOC_UART_Protocol.Status mStatus = mProtocol.debugRead(0, ref debugInt);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -489,7 +489,7 @@ namespace WindowsFormsApplication1
             lDebug1.Text = debugStr;
 
             mStatus = mProtocol.debugRead(1, ref debugInt);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -506,7 +506,7 @@ namespace WindowsFormsApplication1
             lDebug2.Text = debugStr;
 
             mStatus = mProtocol.debugRead(2, ref debugInt);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -527,7 +527,7 @@ namespace WindowsFormsApplication1
             lDebug3.Text = debugStr;
 
             mStatus = mProtocol.debugRead(3, ref debugInt);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -550,7 +550,7 @@ namespace WindowsFormsApplication1
             // The array value is formatted, but the resulting string is not assigned to any
             // control.
             mStatus = mProtocol.debugArrayRead(ref debugInt);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
@@ -578,7 +578,7 @@ namespace WindowsFormsApplication1
         {
             int enableVal = 0;
             FOC_UART_Protocol.Status mStatus = mProtocol.adminStateRead(ref enableVal);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -594,7 +594,7 @@ namespace WindowsFormsApplication1
 
             int pwmPeriod = 0;
             mStatus = mProtocol.pwmPeriodRead(ref pwmPeriod);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -607,7 +607,7 @@ namespace WindowsFormsApplication1
             // The read limit is converted using the resistor and gain currently shown in the form,
             // not values read from the device.
             mStatus = mProtocol.overCurrentLimitRead(ref overCurrentAmperes, Convert.ToDouble(IBusResistor.Value), (uint)AmplifierGain.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -616,7 +616,7 @@ namespace WindowsFormsApplication1
 
             int speedCommand = 0;
             mStatus = mProtocol.speedCommandRead(ref speedCommand);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -625,7 +625,7 @@ namespace WindowsFormsApplication1
 
             Double speedPidKp = 0;
             mStatus = mProtocol.speedKpRead(ref speedPidKp);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -634,7 +634,7 @@ namespace WindowsFormsApplication1
 
             Double speedPidKi = 0;
             mStatus = mProtocol.speedKiRead(ref speedPidKi);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -643,7 +643,7 @@ namespace WindowsFormsApplication1
 
             Double speedPidKs = 0;
             mStatus = mProtocol.speedKsRead(ref speedPidKs);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -652,7 +652,7 @@ namespace WindowsFormsApplication1
 
             int speedPidMin = 0;
             mStatus = mProtocol.speedMinRead(ref speedPidMin);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -661,7 +661,7 @@ namespace WindowsFormsApplication1
 
             int speedPidMax = 0;
             mStatus = mProtocol.speedMaxRead(ref speedPidMax);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -670,7 +670,7 @@ namespace WindowsFormsApplication1
 
             UInt32 dutyCyclePercent = 0;
             mStatus = mProtocol.dutyCycleRead(ref dutyCyclePercent);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -682,7 +682,7 @@ namespace WindowsFormsApplication1
             // Alignment and go times are converted back in the units that writeConfig sends:
             // hundredths of a second and a 16.16 speed in Hz.
             mStatus = mProtocol.alignTimeRead((int)nudConfigPwmFreqKhz.Value, ref alignmentTime);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -692,7 +692,7 @@ namespace WindowsFormsApplication1
             float goTime = 0;
 
             mStatus = mProtocol.goTimeRead((int)nudConfigPwmFreqKhz.Value, ref goTime);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -701,7 +701,7 @@ namespace WindowsFormsApplication1
 
             uint angleAdvanceRise = 0;
             mStatus = mProtocol.commutationAngleAdvanceRiseRead(ref angleAdvanceRise);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -713,7 +713,7 @@ namespace WindowsFormsApplication1
 
             uint angleAdvanceFall = 0;
             mStatus = mProtocol.commutationAngleAdvanceFallRead(ref angleAdvanceFall);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigRead.BackColor = Color.Red;
                 return;
@@ -727,7 +727,7 @@ namespace WindowsFormsApplication1
             int versionBuild = 0;
 
             FOC_UART_Protocol.Status mStatus = mProtocol.getVersion(ref versionMajor, ref versionMinor, ref versionBuild);
-            if (mStatus == FOC_UART_Protocol.Status.Success)
+            if (mStatus == FOC_UART_Protocol.Status.success)
             {
                 tsFwVersion.ForeColor = Color.Black;
                 tsFwVersion.Text = "FW version: " + versionMajor + "." + versionMinor + "." + versionBuild;
@@ -746,14 +746,14 @@ namespace WindowsFormsApplication1
         private void writeConfig()
         {
             FOC_UART_Protocol.Status mStatus = mProtocol.pwmFreqWrite(Convert.ToSingle(nudConfigPwmFreqKhz.Value));
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
             }
 
             mStatus = mProtocol.controlFreqWrite(Convert.ToSingle(nudConfigControlFreqKhz.Value));
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -761,7 +761,7 @@ namespace WindowsFormsApplication1
 
             Double overCurrentAmperes = Convert.ToDouble(nudConfigOverCurrentAmperes.Value);
             mStatus = mProtocol.overCurrentLimitWrite(overCurrentAmperes, Convert.ToDouble(IBusResistor.Value), (uint)AmplifierGain.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -770,14 +770,14 @@ namespace WindowsFormsApplication1
             // The resistor and gain are written after the limit here, the opposite order to the
             // single-field handlers.
             mStatus = mProtocol.overCurrentResistorWrite(Convert.ToDouble(IBusResistor.Value), (uint)AmplifierGain.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
             }
 
             mStatus = mProtocol.amplifierGainWrite((uint)AmplifierGain.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -786,7 +786,7 @@ namespace WindowsFormsApplication1
             int speedCommand = (int)nudConfigSpeedCommand.Value;
 
             mStatus = mProtocol.speedCommandWrite(speedCommand);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -794,7 +794,7 @@ namespace WindowsFormsApplication1
 
             Double kp = Convert.ToDouble(nudConfigSpeedPidKp.Value);
             mStatus = mProtocol.speedKpWrite(kp);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -802,7 +802,7 @@ namespace WindowsFormsApplication1
 
             Double ki = Convert.ToDouble(nudSpeedPidKi.Value);
             mStatus = mProtocol.speedKiWrite(ki);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -810,7 +810,7 @@ namespace WindowsFormsApplication1
 
             Double ks = Convert.ToDouble(nudSpeedPidKs.Value);
             mStatus = mProtocol.speedKsWrite(ks);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -818,7 +818,7 @@ namespace WindowsFormsApplication1
 
             Double speedMin = Convert.ToDouble(nudConfigSpeedPidMin.Value);
             mStatus = mProtocol.speedMinWrite(speedMin);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -826,7 +826,7 @@ namespace WindowsFormsApplication1
 
             Double speedMax = Convert.ToDouble(nudConfigSpeedPidMax.Value);
             mStatus = mProtocol.speedMaxWrite(speedMax);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -835,7 +835,7 @@ namespace WindowsFormsApplication1
             //currenctPID : kp, ki, ks, min, max, Iq, blanking delay
             Double cKp = Convert.ToDouble(nudConfigCurrentPidKp.Value);
             mStatus = mProtocol.currentKpWrite(cKp);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -843,7 +843,7 @@ namespace WindowsFormsApplication1
 
             Double cKi = Convert.ToDouble(nudCurrentPidKi.Value);
             mStatus = mProtocol.currentKiWrite(cKi);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -851,7 +851,7 @@ namespace WindowsFormsApplication1
 
             Double cKs = Convert.ToDouble(nudCurrentPidKs.Value);
             mStatus = mProtocol.currentKsWrite(cKs);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -859,7 +859,7 @@ namespace WindowsFormsApplication1
 
             int cPidMin = (int)nudConfigCurrentPidMin.Value;
             mStatus = mProtocol.currentMinWrite(cPidMin);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -867,7 +867,7 @@ namespace WindowsFormsApplication1
 
             int cPidMax = (int)nudConfigCurrentPidMax.Value;
             mStatus = mProtocol.currentMaxWrite(cPidMax);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -875,7 +875,7 @@ namespace WindowsFormsApplication1
 
             Double Iq = Convert.ToDouble(nudConfigIqCurrent.Value);
             mStatus = mProtocol.currentIqWrite(Iq);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -883,7 +883,7 @@ namespace WindowsFormsApplication1
 
             int IqBlankingDelay = (int)nudConfigIqBlankingDelay.Value;
             mStatus = mProtocol.blankingdelayCountWrite(IqBlankingDelay);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -892,7 +892,7 @@ namespace WindowsFormsApplication1
 
             int NumOfGoodSample = (int)nudConfigGoodSample.Value;
             mStatus = mProtocol.numOfZcSampleWrite(NumOfGoodSample);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -905,7 +905,7 @@ namespace WindowsFormsApplication1
             int Closeloop_Speed = (int)nudConfigCloseLoopSpeedCommand.Value;
 
             mStatus = mProtocol.speedCloseLoopCommandWrite(Closeloop_Speed);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -914,7 +914,7 @@ namespace WindowsFormsApplication1
             //MC ADC ZC Offset
 
             mStatus = mProtocol.adcZeroCrossOffsetCommandWrite((float)nudConfigADCZeroCrossOffsetPercentage.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -924,7 +924,7 @@ namespace WindowsFormsApplication1
 
             int Zero_Sampling_Point = (int)nudConfigCompZeroCrossSamplePoint.Value;
             mStatus = mProtocol.ZeroCrossSamplinfPointWrite(Zero_Sampling_Point);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -935,7 +935,7 @@ namespace WindowsFormsApplication1
             int Start_Speed = (int)nudConfigPwmFreqKhz.Value;
             float Acceleration = (float)nudStartSpeed.Value;
             mStatus = mProtocol.StartSpeedWrite(Start_Speed, Acceleration);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -947,7 +947,7 @@ namespace WindowsFormsApplication1
 
             mStatus = mProtocol.AccelTimeBaseWrite(Accel_Rate);
 
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -958,7 +958,7 @@ namespace WindowsFormsApplication1
 
             int angleAdvanceRise = System.Convert.ToInt32(numAngleAdvanceRise.Value * 2);
             mStatus = mProtocol.commutationAngleAdvanceRiseWrite(angleAdvanceRise);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -966,7 +966,7 @@ namespace WindowsFormsApplication1
 
             int angleAdvanceFall = System.Convert.ToInt32(numAngleAdvanceFall.Value * 2);
             mStatus = mProtocol.commutationAngleAdvanceFallWrite(angleAdvanceFall);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -986,7 +986,7 @@ namespace WindowsFormsApplication1
 
             mStatus = mProtocol.autoAccelWrite(autoAccel);
 
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 chkAutoAccel.BackColor = Color.Red;
             }
@@ -1006,7 +1006,7 @@ namespace WindowsFormsApplication1
             }
 
             FOC_UART_Protocol.Status Status = mProtocol.ReverseWrite(reverseVal);
-            if (Status != FOC_UART_Protocol.Status.Success)
+            if (Status != FOC_UART_Protocol.Status.success)
             {
                 chk_reverse.BackColor = Color.Red;
             }
@@ -1014,13 +1014,13 @@ namespace WindowsFormsApplication1
             // The cast to uint drops any fraction before the value is sent as float: 12.7 is sent
             // as 12.
             mStatus = mProtocol.dutyFactorWrite((float)(uint)nudAgDutyFactor.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
             }
             mStatus = mProtocol.dutyOffsetWrite((float)(uint)nudAgDutyOffset.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -1029,14 +1029,14 @@ namespace WindowsFormsApplication1
             // The alignment time is always converted with a fixed 100, the hundredths of a second
             // that readConfig reads back.
             mStatus = mProtocol.alignTimeWrite(100, (float)nudAgAlignTime.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
             }
 
             mStatus = mProtocol.DacDebug1ScaleWrite((uint)nudOLtoCLSwitchDelay.Value);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -1045,7 +1045,7 @@ namespace WindowsFormsApplication1
             Double cIqRampRate = Convert.ToDouble(nudConfigIqRampRate.Value);
 
             mStatus = mProtocol.currentIqrRamp_RateWrite(cIqRampRate);
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -1056,7 +1056,7 @@ namespace WindowsFormsApplication1
 
             mStatus = mProtocol.closeLoopSpeedRamprate(closeloopRate);
 
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;
@@ -1067,7 +1067,7 @@ namespace WindowsFormsApplication1
 
             mStatus = mProtocol.closeLoopBlankingTimeDelay(closeloopBlankTime);
 
-            if (mStatus != FOC_UART_Protocol.Status.Success)
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
                 return;

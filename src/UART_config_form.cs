@@ -216,8 +216,8 @@ namespace WindowsFormsApplication1
             mProtocol.mSerialPort.ReadTimeout = 500;
 
             int major = 0, minor = 0, build = 0;
-            // A nonzero result is treated as no reply from the board.
-            if (mProtocol.getVersion(ref major, ref minor, ref build) != 0)
+            // Any status but success is treated as no reply from the board.
+            if (mProtocol.getVersion(ref major, ref minor, ref build) != FOC_UART_Protocol.Status.success)
             {
                 lTargetStatus.Text = "No target comm";
                 lTargetStatus.ForeColor = Color.Red;
