@@ -185,8 +185,7 @@ namespace WindowsFormsApplication1
     }
 
     /// <summary>
-    /// The command methods below write the literals 0x89, 0xEE and 9 directly rather than these
-    /// constants. Changing a constant here does not change the frames.
+    /// The start bytes of a request and of its reply, and the size of every frame.
     /// </summary>
     private const byte start_byte_request = 0x89;
     private const byte start_byte_response = 0xEE;
@@ -246,20 +245,20 @@ namespace WindowsFormsApplication1
     {
       // Bytes 2..7 stay zero. The controller gets only the command code.
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.version);
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
       
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
@@ -287,11 +286,11 @@ namespace WindowsFormsApplication1
     public Status setAddress(uint address)
     {
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
       byte[] int_buffer = new byte[4];
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.set_address);
       // The address goes out most significant byte first in bytes 4..7.
       int_to_buffer(address, ref int_buffer);
@@ -301,13 +300,13 @@ namespace WindowsFormsApplication1
       tx_buffer[7] = int_buffer[3];
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
       
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
@@ -331,20 +330,20 @@ namespace WindowsFormsApplication1
     public Status readWord(ref uint data)
     {
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.read_word);
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
 
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
@@ -374,11 +373,11 @@ namespace WindowsFormsApplication1
     public Status writeWord(uint data)
     {
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
       byte[] int_buffer = new byte[4];
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.write_word);
       int_to_buffer(data, ref int_buffer);
       tx_buffer[4] = int_buffer[0];
@@ -387,13 +386,13 @@ namespace WindowsFormsApplication1
       tx_buffer[7] = int_buffer[3];
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
 
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
@@ -419,10 +418,10 @@ namespace WindowsFormsApplication1
     public Status setBuffer(bool auto_increment, int buffer_offset, bool start_collecting, bool stop_collecting)
     {
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.set_buffer);
       // Byte 2 is a bit mask: 0x01 auto increment, 0x02 start collecting, 0x04 stop collecting.
       // Start and stop can both be set in one frame.
@@ -447,13 +446,13 @@ namespace WindowsFormsApplication1
       tx_buffer[7] = (byte)((buffer_offset) & 0xff);
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
 
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
@@ -476,21 +475,21 @@ namespace WindowsFormsApplication1
     public Status parameterRead(ParameterCode parameter, ref float data)
     {
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.parameter_read);
       tx_buffer[2] = (byte)parameter;
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
 
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
@@ -521,14 +520,14 @@ namespace WindowsFormsApplication1
     public Status parameterWrite(ParameterCode parameter, float data)
     {
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
       byte[] int_buffer = new byte[4];
       // The float is sent as 16.16 fixed point, so 1.5 goes out as 0x00018000. Fractions finer
       // than 1/65536 are truncated.
       uint data_int = float_to_fix16(data);
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.parameter_write);
       tx_buffer[2] = (byte)parameter;
       int_to_buffer(data_int, ref int_buffer);
@@ -538,13 +537,13 @@ namespace WindowsFormsApplication1
       tx_buffer[7] = int_buffer[3];
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
 
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
@@ -567,21 +566,21 @@ namespace WindowsFormsApplication1
     public Status parameterRead(ParameterCode parameter, ref uint data)
     {
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.parameter_read);
       tx_buffer[2] = (byte)parameter;
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
 
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
@@ -611,11 +610,11 @@ namespace WindowsFormsApplication1
     public Status parameterWrite(ParameterCode parameter, uint data)
     {
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
       byte[] int_buffer = new byte[4];
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.parameter_write);
       tx_buffer[2] = (byte)parameter;
       // The uint is sent unchanged, unlike the float overload, which scales by 65536 first. Which
@@ -627,13 +626,13 @@ namespace WindowsFormsApplication1
       tx_buffer[7] = int_buffer[3];
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
 
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
@@ -656,11 +655,11 @@ namespace WindowsFormsApplication1
     public Status cafeRegisterRead(CafeRegAddress address, ref uint data)
     {
       Status s = Status.success;
-      byte[] tx_buffer = new byte[9];
-      byte[] rx_buffer = new byte[9];
+      byte[] tx_buffer = new byte[message_size];
+      byte[] rx_buffer = new byte[message_size];
       byte[] int_buffer = new byte[4];
 
-      tx_buffer[0] = 0x89;
+      tx_buffer[0] = start_byte_request;
       tx_buffer[1] = (byte)(CommandCode.cafe_register_read);
       // The register number travels in the payload bytes, not in byte 2 as parameter codes do.
       int_to_buffer((uint)address, ref int_buffer);
@@ -670,13 +669,13 @@ namespace WindowsFormsApplication1
       tx_buffer[7] = int_buffer[3];
       tx_buffer[8] = calc_checksum(8, tx_buffer);
 
-      s = uart_write(9, tx_buffer);
+      s = uart_write(message_size, tx_buffer);
       if (s != Status.success) return s;
 
-      s = uart_read(9, ref rx_buffer);
+      s = uart_read(message_size, ref rx_buffer);
       if (s != Status.success) return s;
 
-      if (rx_buffer[0] != 0xEE)
+      if (rx_buffer[0] != start_byte_response)
       {
         return Status.uart_read_error_start_byte;
       }
