@@ -272,7 +272,7 @@ namespace WindowsFormsApplication1
         return Status.uart_read_invalid_response_code;
       }
       // Payload byte 4 is not used. Bytes 5, 6 and 7 carry image type, major and minor.
-      type = (int)rx_buffer[5];
+      type = rx_buffer[5];
       major = rx_buffer[6];
       minor = rx_buffer[7];
       return Status.success;
@@ -1020,8 +1020,7 @@ namespace WindowsFormsApplication1
 
     public Status amplifierGainWrite(uint AmpGain)      
     {
-      uint AmpGainToSend = AmpGain;
-      return parameterWrite(ParameterCode.amplifier_gain, AmpGainToSend);
+      return parameterWrite(ParameterCode.amplifier_gain, AmpGain);
     }
 
     public Status debugBox1Int32Write(int DebugBox1)
@@ -1239,7 +1238,7 @@ namespace WindowsFormsApplication1
       Status s = parameterRead(ParameterCode.current_iq_ref, ref data_to_send);
 
       if (s != Status.success) return s;
-      data = (float)data_to_send;
+      data = data_to_send;
       return Status.success;
     }
     public Status speedCloseLoopCommandWrite(float hertz)
@@ -1412,7 +1411,7 @@ namespace WindowsFormsApplication1
     public Status AccelTimeBaseWrite(float AccelRate)         
     {
         // Sent as AccelRate / 100 in fix16. For example, 250 goes out as 2.5.
-        float data_send = (float)((float)AccelRate/100.0);
+        float data_send = (float)(AccelRate/100.0);
         return parameterWrite(ParameterCode.time_base, (data_send));
     }
 
@@ -1724,13 +1723,13 @@ namespace WindowsFormsApplication1
     public static float fix16_to_float(UInt32 i)
     {
       // 16.16 fixed point: 0x00018000 is 98304, which gives 1.5.
-      float f = (float)((float)i / (float)(1 << 16));
+      float f = (float)i / (1 << 16);
       return f;
     }
 
     public static float fix16_to_float(int i)
     {
-      float f = (float)((float)i / (float)(1 << 16));
+      float f = (float)i / (1 << 16);
       return f;
     }
 
@@ -1774,7 +1773,7 @@ namespace WindowsFormsApplication1
       // truncated to an integer. No ticks, a stopped motor, gives 0 Hz.
       if (ticks == 0) return 0;
       double Ts = (1 / ((double)Fclk));
-      double temp = (1 / ((double)(ticks * 6 * Ts)));
+      double temp = (1 / (ticks * 6 * Ts));
 
       return (int)(temp);
     }
@@ -1784,7 +1783,7 @@ namespace WindowsFormsApplication1
       // Inverse of sectorTicksToHertz. For example, 20 Hz at 390625 gives 390625 / 120 ≈ 3255
       // ticks.
       double Ts = (1 / ((double)Fclk));
-      double temp = (1 / ((double)(6 * Ts * hertz)));
+      double temp = (1 / (6 * Ts * hertz));
 
       return (int)(temp);
     }

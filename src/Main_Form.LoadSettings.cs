@@ -13,9 +13,8 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void loadAllSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Each attribute gets its own parse target. Any unparsed value is already skipped by
-            // the TryParse checks below, so the zero assigned before each parse never reaches a
-            // control.
+            // Each attribute gets its own parse target. A value that does not parse is skipped by
+            // the TryParse checks below and never reaches a control.
             float numeric_buffer,numeric_buffer2,numeric_buffer3,numeric_buffer4,numeric_buffer5,numeric_buffer6,numeric_buffer7,numeric_buffer8,
                 numeric_buffer41,numeric_buffer9, numeric_buffer42, numeric_buffer10, numeric_buffer11,numeric_buffer12,numeric_buffer13, numeric_buffer43,numeric_buffer14,numeric_buffer15,numeric_buffer16, numeric_buffer17,
                 numeric_buffer18,numeric_buffer19,numeric_buffer20,numeric_buffer21,numeric_buffer22,numeric_buffer23,numeric_buffer24,numeric_buffer25,numeric_buffer26,numeric_buffer27,numeric_buffer28,
@@ -60,7 +59,6 @@ namespace WindowsFormsApplication1
                                     // order of the attributes in the file does not matter here.
                                     if (r.MoveToAttribute("sldCommAngleAdvanceRise"))
                                     {
-                                        numeric_buffer = 0f;
                                         // This continue belongs to the inner while, not the
                                         // switch. A value that fails to parse skips every
                                         // remaining attribute of this Control element, and reading
@@ -84,7 +82,6 @@ namespace WindowsFormsApplication1
                                     }
                                     if (r.MoveToAttribute("sldCommAngleAdvanceFall"))
                                     {
-                                        numeric_buffer2 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer2))
                                             continue;
                                         // Same slider-then-box pairing as the rise angle. A slider
@@ -94,7 +91,6 @@ namespace WindowsFormsApplication1
                                     }
                                     if (r.MoveToAttribute("nudConfigPwmFreqKhz"))
                                     {
-                                        numeric_buffer3 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer3))
                                             continue;
                                         // Going from float to decimal keeps about seven
@@ -102,48 +98,43 @@ namespace WindowsFormsApplication1
                                         // a long binary fraction. NumericUpDown throws
                                         // ArgumentOutOfRangeException for a value outside its
                                         // Minimum to Maximum range, and that ends the whole load.
-                                        nudConfigPwmFreqKhz.Value = (decimal)(float)numeric_buffer3;
+                                        nudConfigPwmFreqKhz.Value = (decimal)numeric_buffer3;
                                     }
                                     if (r.MoveToAttribute("nudConfigControlFreqKhz"))
                                     {
-                                        numeric_buffer4 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer4))
                                             continue;
-                                        nudConfigControlFreqKhz.Value = (decimal)(float)numeric_buffer4;
+                                        nudConfigControlFreqKhz.Value = (decimal)numeric_buffer4;
                                     }
                                     // The attribute name differs from the control it fills. The
                                     // saved file and this loader must agree on the attribute name,
                                     // not the control name.
                                     if (r.MoveToAttribute("nudConfigControlFreq_divider"))
                                     {
-                                        numeric_buffer5 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer5))
                                             continue;
-                                        nUD_MC_Freq_Divide.Value = (decimal)(float)numeric_buffer5;
+                                        nUD_MC_Freq_Divide.Value = (decimal)numeric_buffer5;
                                     }
                                     // The limits of each control, not this loader, decide which
                                     // stored values are accepted. A value saved under wider limits
                                     // throws here.
                                     if (r.MoveToAttribute("nudConfigOverCurrentAmperes"))
                                     {
-                                        numeric_buffer6 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer6))
                                             continue;
-                                        nudConfigOverCurrentAmperes.Value = (decimal)(float)numeric_buffer6;
+                                        nudConfigOverCurrentAmperes.Value = (decimal)numeric_buffer6;
                                     }
                                     if (r.MoveToAttribute("IBusResistor"))
                                     {
-                                        numeric_buffer7 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer7))
                                             continue;
-                                        IBusResistor.Value = (decimal)(float)numeric_buffer7;
+                                        IBusResistor.Value = (decimal)numeric_buffer7;
                                     }
                                     if (r.MoveToAttribute("AmplifierGain"))
                                     {
-                                        numeric_buffer8 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer8))
                                             continue;
-                                        AmplifierGain.Value = (decimal)(float)numeric_buffer8;
+                                        AmplifierGain.Value = (decimal)numeric_buffer8;
                                     }
                                     // From here down, each block uses the same pattern. Any
                                     // attribute may be missing, in which case its control keeps
@@ -151,183 +142,158 @@ namespace WindowsFormsApplication1
                                     // element.
                                     if (r.MoveToAttribute("nudConfigSpeedCommand"))
                                     {
-                                        numeric_buffer9 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer9))
                                             continue;
-                                        nudConfigSpeedCommand.Value = (decimal)(float)numeric_buffer9;
+                                        nudConfigSpeedCommand.Value = (decimal)numeric_buffer9;
                                     }
                                     if (r.MoveToAttribute("nudConfigSpeedPidKp"))
                                     {
-                                        numeric_buffer10 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer10))
                                             continue;
-                                        nudConfigSpeedPidKp.Value = (decimal)(float)numeric_buffer10;
+                                        nudConfigSpeedPidKp.Value = (decimal)numeric_buffer10;
                                     }
                                     if (r.MoveToAttribute("nudSpeedPidKi"))
                                     {
-                                        numeric_buffer11 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer11))
                                             continue;
-                                        nudSpeedPidKi.Value = (decimal)(float)numeric_buffer11;
+                                        nudSpeedPidKi.Value = (decimal)numeric_buffer11;
                                     }
                                     if (r.MoveToAttribute("nudSpeedPidKs"))
                                     {
-                                        numeric_buffer12 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer12))
                                             continue;
-                                        nudSpeedPidKs.Value = (decimal)(float)numeric_buffer12;
+                                        nudSpeedPidKs.Value = (decimal)numeric_buffer12;
                                     }
                                     // The minimum and maximum are loaded as independent values.
                                     // Nothing here checks that the minimum stays below the
                                     // maximum.
                                     if (r.MoveToAttribute("nudConfigSpeedPidMin"))
                                     {
-                                        numeric_buffer13 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer13))
                                             continue;
-                                        nudConfigSpeedPidMin.Value = (decimal)(float)numeric_buffer13;
+                                        nudConfigSpeedPidMin.Value = (decimal)numeric_buffer13;
                                     }
                                     if (r.MoveToAttribute("nudConfigSpeedPidMax"))
                                     {
-                                        numeric_buffer14 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer14))
                                             continue;
-                                        nudConfigSpeedPidMax.Value = (decimal)(float)numeric_buffer14;
+                                        nudConfigSpeedPidMax.Value = (decimal)numeric_buffer14;
                                     }
                                     if (r.MoveToAttribute("nudAgDutyFactor"))
                                     {
-                                        numeric_buffer15 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer15))
                                             continue;
-                                        nudAgDutyFactor.Value = (decimal)(float)numeric_buffer15;
+                                        nudAgDutyFactor.Value = (decimal)numeric_buffer15;
                                     }
                                     if (r.MoveToAttribute("nudAgDutyOffset"))
                                     {
-                                        numeric_buffer16 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer16))
                                             continue;
-                                        nudAgDutyOffset.Value = (decimal)(float)numeric_buffer16;
+                                        nudAgDutyOffset.Value = (decimal)numeric_buffer16;
                                     }
                                     if (r.MoveToAttribute("nudAgAlignTime"))
                                     {
-                                        numeric_buffer17 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer17))
                                             continue;
-                                        nudAgAlignTime.Value = (decimal)(float)numeric_buffer17;
+                                        nudAgAlignTime.Value = (decimal)numeric_buffer17;
                                     }
                                     if (r.MoveToAttribute("nudStartSpeed"))
                                     {
-                                        numeric_buffer18 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer18))
                                             continue;
-                                        nudStartSpeed.Value = (decimal)(float)numeric_buffer18;
+                                        nudStartSpeed.Value = (decimal)numeric_buffer18;
                                     }
                                     if (r.MoveToAttribute("nudAccelRate"))
                                     {
-                                        numeric_buffer19 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer19))
                                             continue;
-                                        nudAccelRate.Value = (decimal)(float)numeric_buffer19;
+                                        nudAccelRate.Value = (decimal)numeric_buffer19;
                                     }
                                     if (r.MoveToAttribute("nudOLtoCLSwitchDelay"))
                                     {
-                                        numeric_buffer20 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer20))
                                             continue;
-                                        nudOLtoCLSwitchDelay.Value = (decimal)(float)numeric_buffer20;
+                                        nudOLtoCLSwitchDelay.Value = (decimal)numeric_buffer20;
                                     }
                                     if (r.MoveToAttribute("nudMinSLSpeedHz"))
                                     {
-                                        numeric_buffer21 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer21))
                                             continue;
-                                        nudMinSLSpeedHz.Value = (decimal)(float)numeric_buffer21;
+                                        nudMinSLSpeedHz.Value = (decimal)numeric_buffer21;
                                     }
                                     if (r.MoveToAttribute("nudConfigCurrentPidKp"))
                                     {
-                                        numeric_buffer22 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer22))
                                             continue;
-                                        nudConfigCurrentPidKp.Value = (decimal)(float)numeric_buffer22;
+                                        nudConfigCurrentPidKp.Value = (decimal)numeric_buffer22;
                                     }
                                     if (r.MoveToAttribute("nudCurrentPidKi"))
                                     {
-                                        numeric_buffer23 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer23))
                                             continue;
-                                        nudCurrentPidKi.Value = (decimal)(float)numeric_buffer23;
+                                        nudCurrentPidKi.Value = (decimal)numeric_buffer23;
                                     }
                                     if (r.MoveToAttribute("nudCurrentPidKs"))
                                     {
-                                        numeric_buffer24 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer24))
                                             continue;
-                                        nudCurrentPidKs.Value = (decimal)(float)numeric_buffer24;
+                                        nudCurrentPidKs.Value = (decimal)numeric_buffer24;
                                     }
                                     // As with the speed loop, the current loop limits are not
                                     // checked against each other.
                                     if (r.MoveToAttribute("nudConfigCurrentPidMin"))
                                     {
-                                        numeric_buffer25 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer25))
                                             continue;
-                                        nudConfigCurrentPidMin.Value = (decimal)(float)numeric_buffer25;
+                                        nudConfigCurrentPidMin.Value = (decimal)numeric_buffer25;
                                     }
                                     if (r.MoveToAttribute("nudConfigCurrentPidMax"))
                                     {
-                                        numeric_buffer26 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer26))
                                             continue;
-                                        nudConfigCurrentPidMax.Value = (decimal)(float)numeric_buffer26;
+                                        nudConfigCurrentPidMax.Value = (decimal)numeric_buffer26;
                                     }
                                     if (r.MoveToAttribute("nudConfigIqCurrent"))
                                     {
-                                        numeric_buffer27 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer27))
                                             continue;
-                                        nudConfigIqCurrent.Value = (decimal)(float)numeric_buffer27;
+                                        nudConfigIqCurrent.Value = (decimal)numeric_buffer27;
                                     }
                                     if (r.MoveToAttribute("nudConfigIqRampRate"))
                                     {
-                                        numeric_buffer28 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer28))
                                             continue;
-                                        nudConfigIqRampRate.Value = (decimal)(float)numeric_buffer28;
+                                        nudConfigIqRampRate.Value = (decimal)numeric_buffer28;
                                     }
                                     if (r.MoveToAttribute("nudConfigIqBlankingDelay"))
                                     {
-                                        numeric_buffer29 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer29))
                                             continue;
-                                        nudConfigIqBlankingDelay.Value = (decimal)(float)numeric_buffer29;
+                                        nudConfigIqBlankingDelay.Value = (decimal)numeric_buffer29;
                                     }
                                     if (r.MoveToAttribute("nudConfigZerCrossBlanking"))
                                     {
-                                        numeric_buffer30 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer30))
                                             continue;
-                                        nudConfigZerCrossBlanking.Value = (decimal)(float)numeric_buffer30;
+                                        nudConfigZerCrossBlanking.Value = (decimal)numeric_buffer30;
                                     }
                                     if (r.MoveToAttribute("nudConfigGoodSample"))
                                     {
-                                        numeric_buffer31 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer31))
                                             continue;
-                                        nudConfigGoodSample.Value = (decimal)(float)numeric_buffer31;
+                                        nudConfigGoodSample.Value = (decimal)numeric_buffer31;
                                     }
                                     if (r.MoveToAttribute("nudConfigCloseLoopSpeedCommand"))
                                     {
-                                        numeric_buffer32 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer32))
                                             continue;
-                                        nudConfigCloseLoopSpeedCommand.Value = (decimal)(float)numeric_buffer32;
+                                        nudConfigCloseLoopSpeedCommand.Value = (decimal)numeric_buffer32;
                                     }
                                     if (r.MoveToAttribute("nudConfigCLAccelRate"))
                                     {
-                                        numeric_buffer33 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer33))
                                             continue;
-                                        nudConfigCLAccelRate.Value = (decimal)(float)numeric_buffer33;
+                                        nudConfigCLAccelRate.Value = (decimal)numeric_buffer33;
                                     }
 
                                     // The position detection values are read only from the same
@@ -335,66 +301,57 @@ namespace WindowsFormsApplication1
                                     // separate element.
                                     if (r.MoveToAttribute("nUD_PPD_Charge_Duty"))
                                     {
-                                        numeric_buffer34 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer34))
                                             continue;
-                                        nUD_PPD_Charge_Duty.Value = (decimal)(float)numeric_buffer34;
+                                        nUD_PPD_Charge_Duty.Value = (decimal)numeric_buffer34;
                                     }
                                     if (r.MoveToAttribute("nUD_PPD_Discharge_Percent"))
                                     {
-                                        numeric_buffer35 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer35))
                                             continue;
-                                        nUD_PPD_Discharge_Percent.Value = (decimal)(float)numeric_buffer35;
+                                        nUD_PPD_Discharge_Percent.Value = (decimal)numeric_buffer35;
                                     }
                                     if (r.MoveToAttribute("nUD_PPD_Pulse_Count"))
                                     {
-                                        numeric_buffer36 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer36))
                                             continue;
-                                        nUD_PPD_Pulse_Count.Value = (decimal)(float)numeric_buffer36;
+                                        nUD_PPD_Pulse_Count.Value = (decimal)numeric_buffer36;
                                     }
                                     if (r.MoveToAttribute("nUD_PPD_Smooth_Count"))
                                     {
-                                        numeric_buffer37 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer37))
                                             continue;
-                                        nUD_PPD_Smooth_Count.Value = (decimal)(float)numeric_buffer37;
+                                        nUD_PPD_Smooth_Count.Value = (decimal)numeric_buffer37;
                                     }
                                     if (r.MoveToAttribute("nUD_PPD_Duty_Ramp"))
                                     {
-                                        numeric_buffer38 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer38))
                                             continue;
-                                        nUD_PPD_Duty_Ramp.Value = (decimal)(float)numeric_buffer38;
+                                        nUD_PPD_Duty_Ramp.Value = (decimal)numeric_buffer38;
                                     }
                                     if (r.MoveToAttribute("nUD_PPD_Tune_Freq"))
                                     {
-                                        numeric_buffer39 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer39))
                                             continue;
-                                        nUD_PPD_Tune_Freq.Value = (decimal)(float)numeric_buffer39;
+                                        nUD_PPD_Tune_Freq.Value = (decimal)numeric_buffer39;
                                     }
                                     // The attribute name differs from the control it fills, which
                                     // is nUD_Current_Filter. Renaming either side breaks the match
                                     // silently, and the control then simply keeps its value.
                                     if (r.MoveToAttribute("nUD_Current_Cutoff_Freq"))
                                     {
-                                        numeric_buffer40 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer40))
                                             continue;
-                                        nUD_Current_Filter.Value = (decimal)(float)numeric_buffer40;
+                                        nUD_Current_Filter.Value = (decimal)numeric_buffer40;
                                     }
                                     if (r.MoveToAttribute("nudConfigCloseLoopCurrentCommand"))
                                     {
-                                        numeric_buffer41 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer41))
                                             continue;
-                                        nudConfigCloseLoopCurrentCommand.Value = (decimal)(float)numeric_buffer41;
+                                        nudConfigCloseLoopCurrentCommand.Value = (decimal)numeric_buffer41;
                                     }
                                     if (r.MoveToAttribute("nudConfigCoastingTimeOut"))
                                     {
-                                        numeric_buffer42 = 0f;
                                         if (!float.TryParse(r.Value, out numeric_buffer42))
                                             continue;
                                         // The value goes through uint, so any fraction is dropped
@@ -407,7 +364,6 @@ namespace WindowsFormsApplication1
                                     // the current selection.
                                     if (r.MoveToAttribute("ControlMode"))
                                     {
-                                        numeric_buffer43 = 0f;
                                         if (float.TryParse(r.Value, out numeric_buffer43))
                                             ControlMode.SelectedIndex = (int)numeric_buffer43;
                                     }

@@ -85,7 +85,7 @@ namespace WindowsFormsApplication1
             // First-order filter term: the control rate in Hz divided by 2π times the cutoff. At
             // 10 kHz control and a 100 Hz cutoff, TT is about 15.92. This is float math, so a 0
             // cutoff gives infinity rather than an exception, and the gain then becomes 0.
-            TT = (float)(float)nudConfigControlFreqKhz.Value * 1000 / (2 * (float)Math.PI * (float)(float)nUD_Current_Filter.Value);
+            TT = (float)nudConfigControlFreqKhz.Value * 1000 / (2 * (float)Math.PI * (float)nUD_Current_Filter.Value);
             motor_Iq_filter_gain_f = (1) / (1 + TT);
             // With TT of about 15.92, the gain is about 0.0591, which is emitted as 3873.
             // nUD_Current_Filter_ValueChanged sends the same gain to the board as a float, without
@@ -135,7 +135,7 @@ namespace WindowsFormsApplication1
             // truncation.
             int temp = (int)(67108 / nudConfigControlFreqKhz.Value);
             Form_output.rTB_Paras.Text += "motor_ptr->speed_pid.Td = ";
-            Form_output.rTB_Paras.Text += ((int)(temp)).ToString();
+            Form_output.rTB_Paras.Text += temp.ToString();
             Form_output.rTB_Paras.Text += " ;\n";
             Form_output.rTB_Paras.Text += "\n\n";
 
@@ -320,7 +320,7 @@ namespace WindowsFormsApplication1
             uint align_go_duty_cycle;
             // Duty factor in per-mille of the PWM timer period in ticks. 500 at 20 kHz gives 500 *
             // 1250 / 1000 = 625.
-            align_go_duty_cycle = (uint)(nudAgDutyFactor.Value * ((decimal)25000 / nudConfigPwmFreqKhz.Value) / 1000);
+            align_go_duty_cycle = (uint)(nudAgDutyFactor.Value * (25000 / nudConfigPwmFreqKhz.Value) / 1000);
             Form_output.rTB_Paras.Text += "bldc_align_go.align_go_duty_cycle = ";
             Form_output.rTB_Paras.Text += align_go_duty_cycle.ToString();
             Form_output.rTB_Paras.Text += " ;\n";
@@ -328,7 +328,7 @@ namespace WindowsFormsApplication1
             Form_output.rTB_Paras.Text += "bldc_align_go.align_go_duty_cycle_store = bldc_align_go.align_go_duty_cycle;" + "\n";
             Form_output.rTB_Paras.Text += "bldc_align_go.align_ticks_store = bldc_align_go.align_ticks;" + "\n";
 
-            align_go_duty_cycle = (uint)(nudAgDutyOffset.Value * ((decimal)25000 / nudConfigPwmFreqKhz.Value) / 1000);
+            align_go_duty_cycle = (uint)(nudAgDutyOffset.Value * (25000 / nudConfigPwmFreqKhz.Value) / 1000);
             Form_output.rTB_Paras.Text += "motor_ptr->pwm_control_duty_cycle = ";
             Form_output.rTB_Paras.Text += align_go_duty_cycle.ToString();
             Form_output.rTB_Paras.Text += " ;\n";
@@ -447,7 +447,7 @@ namespace WindowsFormsApplication1
             // The PWM frequency must be nonzero, or the decimal division throws.
             time = (uint)(25000 / nudConfigPwmFreqKhz.Value);
             ppd_charge_duty = (uint)((time * nUD_PPD_Charge_Duty.Value) / 1000);
-            if (mProtocol.UART_WRITE_PPD_Charge_Duty((uint)ppd_charge_duty) != Status.success)
+            if (mProtocol.UART_WRITE_PPD_Charge_Duty(ppd_charge_duty) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -466,7 +466,7 @@ namespace WindowsFormsApplication1
             // consistent even if only the percent changed.
             ppd_charge_duty = (uint)((time * nUD_PPD_Charge_Duty.Value) / 1000);
             ppd_discharge_percent = (uint)(ppd_charge_duty * nUD_PPD_Discharge_Percent.Value / 100);
-            if (mProtocol.UART_WRITE_PPD_Discharge_Percent((uint)ppd_discharge_percent) != Status.success)
+            if (mProtocol.UART_WRITE_PPD_Discharge_Percent(ppd_discharge_percent) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -511,7 +511,7 @@ namespace WindowsFormsApplication1
             // Control cycles per tuning period, divided by 6 as the generated ppd_tuning_last_count
             // is. 10 kHz control and a 100 Hz tune frequency give 10000 / 100 / 6 = 16.
             ppd_lastTime = (uint)((nudConfigControlFreqKhz.Value * 1000 / nUD_PPD_Tune_Freq.Value) / 6);
-            if (mProtocol.UART_WRITE_PPD_Tuning_Last_Count((uint)ppd_lastTime) != Status.success)
+            if (mProtocol.UART_WRITE_PPD_Tuning_Last_Count(ppd_lastTime) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -525,9 +525,9 @@ namespace WindowsFormsApplication1
             float motor_Iq_filter_gain_f;
 
             // The same float gain as the generated Iq_filter_gain, sent without the 65536 scaling.
-            TT = (float)(float)nudConfigControlFreqKhz.Value * 1000 / (2 * (float)Math.PI * (float)(float)nUD_Current_Filter.Value);
+            TT = (float)nudConfigControlFreqKhz.Value * 1000 / (2 * (float)Math.PI * (float)nUD_Current_Filter.Value);
             motor_Iq_filter_gain_f = (1) / (1 + TT);
-            if (mProtocol.UART_WRITE_Current_Filter((float)motor_Iq_filter_gain_f) != Status.success)
+            if (mProtocol.UART_WRITE_Current_Filter(motor_Iq_filter_gain_f) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }
@@ -568,7 +568,7 @@ namespace WindowsFormsApplication1
             // as a float.
             Settings.Default.nudConfigCloseLoopCurrentCommand = (int)nudConfigCloseLoopCurrentCommand.Value;
             Settings.Default.Save();
-            if (mProtocol.currentCloseLoopCommandWrite((float)(float)nudConfigCloseLoopCurrentCommand.Value) != Status.success)
+            if (mProtocol.currentCloseLoopCommandWrite((float)nudConfigCloseLoopCurrentCommand.Value) != Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
             }

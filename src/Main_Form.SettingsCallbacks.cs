@@ -145,7 +145,7 @@ namespace WindowsFormsApplication1
         {
             Properties.Settings.Default.AngleAdvanceRise = sldCommAngleAdvanceRise.Value;
             Properties.Settings.Default.Save();
-            int value = Convert.ToInt32(sldCommAngleAdvanceRise.Value);
+            int value = sldCommAngleAdvanceRise.Value;
 
             // The raw slider position is sent, not the halved value shown in numAngleAdvanceRise.
             mProtocol.commutationAngleAdvanceRiseWrite(value);
@@ -167,7 +167,7 @@ namespace WindowsFormsApplication1
 
             Properties.Settings.Default.AngleAdvanceRise = sldCommAngleAdvanceRise.Value;
             Properties.Settings.Default.Save();
-            int value = Convert.ToInt32(sldCommAngleAdvanceRise.Value);
+            int value = sldCommAngleAdvanceRise.Value;
 
             mProtocol.commutationAngleAdvanceRiseWrite(value);
         }
@@ -176,7 +176,7 @@ namespace WindowsFormsApplication1
         {
             Properties.Settings.Default.AngleAdvanceFall = sldCommAngleAdvanceFall.Value;
             Properties.Settings.Default.Save();
-            int value = Convert.ToInt32(sldCommAngleAdvanceFall.Value);
+            int value = sldCommAngleAdvanceFall.Value;
 
             mProtocol.commutationAngleAdvanceFallWrite(value);
 
@@ -194,7 +194,7 @@ namespace WindowsFormsApplication1
 
             Properties.Settings.Default.AngleAdvanceFall = sldCommAngleAdvanceFall.Value;
             Properties.Settings.Default.Save();
-            int value = Convert.ToInt32(sldCommAngleAdvanceFall.Value);
+            int value = sldCommAngleAdvanceFall.Value;
             
             mProtocol.commutationAngleAdvanceFallWrite(value);
         }

@@ -476,7 +476,7 @@ namespace WindowsFormsApplication1
                 bStatusRead.BackColor = Color.Red;
                 return;
             }
-            debugFloat = (double)debugInt;
+            debugFloat = debugInt;
             if (cbDebugHex.Checked)
             {
                 // X8 prints the two's complement bits, so -1 shows as 0xFFFFFFFF.
@@ -494,7 +494,7 @@ namespace WindowsFormsApplication1
                 bStatusRead.BackColor = Color.Red;
                 return;
             }
-            debugFloat = (double)debugInt;
+            debugFloat = debugInt;
             if (cbDebugHex.Checked)
             {
                 debugStr = "0x" + debugInt.ToString("X8");
@@ -511,7 +511,7 @@ namespace WindowsFormsApplication1
                 bStatusRead.BackColor = Color.Red;
                 return;
             }
-            debugFloat = (double)debugInt;
+            debugFloat = debugInt;
             if (cbDebugFix16.Checked)
             {
                 debugFloat /= 65536;
@@ -532,7 +532,7 @@ namespace WindowsFormsApplication1
                 bStatusRead.BackColor = Color.Red;
                 return;
             }
-            debugFloat = (double)debugInt;
+            debugFloat = debugInt;
             if (cbDebugFix16.Checked)
             {
                 debugFloat /= 65536;
@@ -555,7 +555,7 @@ namespace WindowsFormsApplication1
                 bStatusRead.BackColor = Color.Red;
                 return;
             }
-            debugFloat = (double)debugInt;
+            debugFloat = debugInt;
             if (cbDebugFix16.Checked)
             {
                 debugFloat /= 65536;

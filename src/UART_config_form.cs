@@ -25,7 +25,7 @@ namespace WindowsFormsApplication1
         private void populate_uart_parameters()
         {
             tbComName.Text = mProtocol.mSerialPort.PortName;
-            nudComBaudRate.Value = (decimal)mProtocol.mSerialPort.BaudRate;
+            nudComBaudRate.Value = mProtocol.mSerialPort.BaudRate;
             switch (mProtocol.mSerialPort.Parity)
             {
                 case Parity.None:
@@ -56,7 +56,7 @@ namespace WindowsFormsApplication1
             }
 
             // A ReadTimeout outside the control's range (-1 to 5000) makes setting Value throw.
-            nudComReadTimeout.Value = (decimal)mProtocol.mSerialPort.ReadTimeout;
+            nudComReadTimeout.Value = mProtocol.mSerialPort.ReadTimeout;
 
             if (mProtocol.mSerialPort.IsOpen)
             {
