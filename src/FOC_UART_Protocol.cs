@@ -965,14 +965,12 @@ namespace WindowsFormsApplication1
     }
     public Status autoAccelWrite(int enabled)
     {
-      uint admin_state = (uint)enabled;
-      return parameterWrite(ParameterCode.auto_accel, admin_state);
+      return parameterWrite(ParameterCode.auto_accel, (uint)enabled);
     }
 
     public Status ReverseWrite(int enabled)
     {
-      uint admin_state = (uint)enabled;
-      return parameterWrite(ParameterCode.reverse_flag, admin_state);
+      return parameterWrite(ParameterCode.reverse_flag, (uint)enabled);
     }
 
     public Status speedCommandRead(ref int value)

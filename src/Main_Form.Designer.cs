@@ -1631,7 +1631,7 @@ namespace WindowsFormsApplication1
             0,
             0,
             0});
-            this.nudConfigADCZeroCrossOffsetPercentage.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.nudConfigADCZeroCrossOffsetPercentage.ValueChanged += new System.EventHandler(this.nudConfigADCZeroCrossOffsetPercentage_ValueChanged);
             // 
             // label29
             // 

@@ -20,24 +20,24 @@ namespace WindowsFormsApplication1
                 numeric_buffer18,numeric_buffer19,numeric_buffer20,numeric_buffer21,numeric_buffer22,numeric_buffer23,numeric_buffer24,numeric_buffer25,numeric_buffer26,numeric_buffer27,numeric_buffer28,
                 numeric_buffer29,numeric_buffer30,numeric_buffer31,numeric_buffer32,numeric_buffer33,numeric_buffer34, numeric_buffer35,numeric_buffer36,numeric_buffer37,numeric_buffer38, numeric_buffer39, numeric_buffer40;
 
-            // The dialog is an open dialog despite the variable name. CheckFileExists and
-            // CheckPathExists stop the user from confirming a path that does not exist.
-            System.Windows.Forms.OpenFileDialog saveFile = new OpenFileDialog();
-            saveFile.CheckFileExists = true;
-            saveFile.CheckPathExists = true;
-            saveFile.DefaultExt = "xml";
-            saveFile.FileName = "gui_settings.xml";
-            saveFile.Filter = "XML Files|*.xml";
-            saveFile.Multiselect = false;
-            saveFile.RestoreDirectory = true;
-            saveFile.Title = "Settings File Load";
+            // CheckFileExists and CheckPathExists stop the user from confirming a path that does
+            // not exist.
+            System.Windows.Forms.OpenFileDialog openFile = new OpenFileDialog();
+            openFile.CheckFileExists = true;
+            openFile.CheckPathExists = true;
+            openFile.DefaultExt = "xml";
+            openFile.FileName = "gui_settings.xml";
+            openFile.Filter = "XML Files|*.xml";
+            openFile.Multiselect = false;
+            openFile.RestoreDirectory = true;
+            openFile.Title = "Settings File Load";
             // Cancelling or closing the dialog returns before any file is opened, so no control is
             // touched.
-            if (saveFile.ShowDialog() != DialogResult.OK)
+            if (openFile.ShowDialog() != DialogResult.OK)
                 return;
             // The using block disposes the reader and releases the file even when a control setter
             // or malformed XML throws out of the loop.
-            using (XmlReader r = XmlReader.Create(saveFile.FileName))
+            using (XmlReader r = XmlReader.Create(openFile.FileName))
             {
                 while (r.Read())
                 {

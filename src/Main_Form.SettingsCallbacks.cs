@@ -336,11 +336,10 @@ namespace WindowsFormsApplication1
             }
         }  
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void nudConfigADCZeroCrossOffsetPercentage_ValueChanged(object sender, EventArgs e)
         {
-            // This handler is named numericUpDown1 but reads and stores
-            // nudConfigADCZeroCrossOffsetPercentage. The setting is saved as an int, so any
-            // fraction is dropped, while the full decimal value is what gets sent.
+            // The setting is saved as an int, so any fraction is dropped, while the full decimal
+            // value is what gets sent.
             Properties.Settings.Default.nudConfigADCZeroCrossOffsetPercentage = (int)nudConfigADCZeroCrossOffsetPercentage.Value;
             Properties.Settings.Default.Save();
             if (mProtocol.adcZeroCrossOffsetCommandWrite((float)nudConfigADCZeroCrossOffsetPercentage.Value) != FOC_UART_Protocol.Status.success)

@@ -932,9 +932,9 @@ namespace WindowsFormsApplication1
 
             // start speed
 
-            int Start_Speed = (int)nudConfigPwmFreqKhz.Value;
-            float Acceleration = (float)nudStartSpeed.Value;
-            mStatus = mProtocol.StartSpeedWrite(Start_Speed, Acceleration);
+            int Pwm_Freq = (int)nudConfigPwmFreqKhz.Value;
+            float Start_Speed = (float)nudStartSpeed.Value;
+            mStatus = mProtocol.StartSpeedWrite(Pwm_Freq, Start_Speed);
             if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bConfigWrite.BackColor = Color.Red;
@@ -1005,8 +1005,8 @@ namespace WindowsFormsApplication1
                 reverseVal = 0;
             }
 
-            FOC_UART_Protocol.Status Status = mProtocol.ReverseWrite(reverseVal);
-            if (Status != FOC_UART_Protocol.Status.success)
+            mStatus = mProtocol.ReverseWrite(reverseVal);
+            if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 chk_reverse.BackColor = Color.Red;
             }
