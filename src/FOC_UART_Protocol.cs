@@ -1193,10 +1193,10 @@ namespace WindowsFormsApplication1
 
     public Status currentMinRead(ref int data)
     {
-      uint speed_int = 0;
-      Status s = parameterRead(ParameterCode.current_min, ref speed_int);
+      uint current_int = 0;
+      Status s = parameterRead(ParameterCode.current_min, ref current_int);
       if (s != Status.success) return s;
-      data = (int)speed_int;
+      data = (int)current_int;
       return Status.success;
     }
 
@@ -1207,10 +1207,10 @@ namespace WindowsFormsApplication1
 
     public Status currentMaxRead(ref int data)
     {
-      uint speed_int = 0;
-      Status s = parameterRead(ParameterCode.current_max, ref speed_int);
+      uint current_int = 0;
+      Status s = parameterRead(ParameterCode.current_max, ref current_int);
       if (s != Status.success) return s;
-      data = (int)speed_int;
+      data = (int)current_int;
       return Status.success;
     }
 
@@ -1232,11 +1232,11 @@ namespace WindowsFormsApplication1
 
     public Status currentIqRead(ref double data)
     {
-      float data_to_send = 0;
-      Status s = parameterRead(ParameterCode.current_iq_ref, ref data_to_send);
+      float data_read = 0;
+      Status s = parameterRead(ParameterCode.current_iq_ref, ref data_read);
 
       if (s != Status.success) return s;
-      data = data_to_send;
+      data = data_read;
       return Status.success;
     }
     public Status speedCloseLoopCommandWrite(float hertz)

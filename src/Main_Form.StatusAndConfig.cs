@@ -433,30 +433,30 @@ namespace WindowsFormsApplication1
 
             // One variable is reused for the three PPD reads. Each label is set right after its
             // own read.
-            int PPD_SAMPLE_MAX_ADC = 0;
-            mStatus = mProtocol.UART_READ_PPD_MAX_ADC(ref PPD_SAMPLE_MAX_ADC);
+            int ppdValue = 0;
+            mStatus = mProtocol.UART_READ_PPD_MAX_ADC(ref ppdValue);
             if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
             }
-            label_NUM_PPD_MAX_ADC.Text = PPD_SAMPLE_MAX_ADC.ToString();
+            label_NUM_PPD_MAX_ADC.Text = ppdValue.ToString();
 
-            mStatus = mProtocol.UART_READ_PPD_MAX_ADC_Diff(ref PPD_SAMPLE_MAX_ADC);
+            mStatus = mProtocol.UART_READ_PPD_MAX_ADC_Diff(ref ppdValue);
             if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
             }
-            label_NUM_PPD_MAX_ADC_DIFF.Text = PPD_SAMPLE_MAX_ADC.ToString();
+            label_NUM_PPD_MAX_ADC_DIFF.Text = ppdValue.ToString();
 
-            mStatus = mProtocol.UART_READ_PPD_Current_Phase(ref PPD_SAMPLE_MAX_ADC);
+            mStatus = mProtocol.UART_READ_PPD_Current_Phase(ref ppdValue);
             if (mStatus != FOC_UART_Protocol.Status.success)
             {
                 bStatusRead.BackColor = Color.Red;
                 return;
             }
-            label_NUM_PPD_Current_Phase.Text = PPD_SAMPLE_MAX_ADC.ToString();
+            label_NUM_PPD_Current_Phase.Text = ppdValue.ToString();
             bStatusRead.BackColor = Color.Green;
         }
 
